@@ -67,11 +67,11 @@ namespace TextAnalyzer
             string sLine = String.Empty;
             sLine = Text;
             sLine = sLine.Replace("\r\n", " ");
-            // Three-space runs collapse first, then pairs; longer runs still leave empty entries,
-            // e.g. "a    b" splits into "a", "", "b" and counts 3 words.
+            // Three-space runs collapse first, then pairs; the empty entries that longer runs
+            // still leave, e.g. "a     b", are dropped by the split.
             sLine = sLine.Replace("   ", " ");
             sLine = sLine.Replace("  ", " ");
-            WordList = sLine.Split(char.Parse(" "));
+            WordList = sLine.Split(char.Parse(" "), StringSplitOptions.RemoveEmptyEntries);
             WordNumber = WordList.Length;
 
             // Only "\r\n" is a line break here; lone "\n" or "\r" does not start a new line.

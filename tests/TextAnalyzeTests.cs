@@ -23,6 +23,11 @@ namespace TextAnalyzer.Tests
             Assert.Equal(2, analyze.LineNumber);
             Assert.Equal(5, analyze.DifferentWords);
             Assert.Equal(24, analyze.TotalByte);
+
+            // Five spaces in a row leave no empty word behind.
+            analyze = Analyze("a     b a b");
+            Assert.Equal(4, analyze.WordNumber);
+            Assert.Equal(2, analyze.DifferentWords);
         }
 
         [Fact]
