@@ -71,13 +71,13 @@ namespace TextAnalyzer
             // still leave, e.g. "a     b", are dropped by the split.
             sLine = sLine.Replace("   ", " ");
             sLine = sLine.Replace("  ", " ");
-            WordList = sLine.Split(char.Parse(" "), StringSplitOptions.RemoveEmptyEntries);
+            WordList = sLine.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             WordNumber = WordList.Length;
 
             // Only "\r\n" is a line break here; lone "\n" or "\r" does not start a new line.
             // Trimming first means trailing blank lines are not counted.
             sLine = Text.Replace("\r\n", "|");
-            string[] myLine = sLine.Split(char.Parse("|"));
+            string[] myLine = sLine.Split('|');
             LineNumber = myLine.Length;
             
             CreateWordUsageList(WordList);
@@ -107,7 +107,7 @@ namespace TextAnalyzer
 
             foreach (var x in query)
             {
-                uw.Add(new UniqueWord(x.Key.ToString()));  
+                uw.Add(new UniqueWord(x.Key));  
             }
 
             return uw;
@@ -147,7 +147,7 @@ namespace TextAnalyzer
 
                 // Pairs are lower-cased, unlike single-word statistics, so "The cat" and "the cat"
                 // match.
-                NewList.Add(string.Format("{0} {1}", sList.GetValue(i).ToString().ToLower(),sList.GetValue(i+1).ToString().ToLower()));
+                NewList.Add(string.Format("{0} {1}", sList[i].ToLower(),sList[i+1].ToLower()));
             }
 
             var query = from c in NewList
