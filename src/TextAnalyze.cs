@@ -64,8 +64,7 @@ namespace TextAnalyzer
             Text = Text.Trim();
 
             // \r\n burada count 1 dir.
-            string sLine = String.Empty;
-            sLine = Text;
+            string sLine = Text;
             sLine = sLine.Replace("\r\n", " ");
             // Three-space runs collapse first, then pairs; the empty entries that longer runs
             // still leave, e.g. "a     b", are dropped by the split.
