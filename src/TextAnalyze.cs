@@ -76,8 +76,8 @@ namespace TextAnalyzer
             // Only "\r\n" is a line break here; lone "\n" or "\r" does not start a new line.
             // Trimming first means trailing blank lines are not counted.
             sLine = Text.Replace("\r\n", "|");
-            string[] myLine = sLine.Split('|');
-            LineNumber = myLine.Length;
+            string[] lines = sLine.Split('|');
+            LineNumber = lines.Length;
             
             CreateWordUsageList(WordList);
             BinaryWordCombinationList(WordList);
@@ -135,7 +135,7 @@ namespace TextAnalyzer
             // A pair needs at least two words; with fewer, no pairs are recorded.
             if (sList.Count() < 2) { return; }
 
-            List<string> NewList = new List<string>();
+            List<string> pairList = new List<string>();
 
             int w = sList.Length;
             for (int i = 0; i < w; i++)
@@ -146,10 +146,10 @@ namespace TextAnalyzer
 
                 // Pairs are lower-cased, unlike single-word statistics, so "The cat" and "the cat"
                 // match.
-                NewList.Add(string.Format("{0} {1}", sList[i].ToLower(),sList[i+1].ToLower()));
+                pairList.Add(string.Format("{0} {1}", sList[i].ToLower(),sList[i+1].ToLower()));
             }
 
-            var query = from c in NewList
+            var query = from c in pairList
                         group c by c into g
                         where g.Count() > 1
                         orderby g.Count() descending
